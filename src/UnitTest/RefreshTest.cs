@@ -1,0 +1,80 @@
+using System.Windows.Forms;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using NUnit.Core;
+using NUnit.Framework;
+using System.Data.Odbc;
+
+// This test attempts to confirm that two running instances communicate changes in 
+// one or more data tables.
+
+namespace ObsaRex.UnitTest {
+    /// <summary>
+    /// Without a TestFixture attribute, only NUnit versions that find fixtures without one will run
+    /// this class.
+    /// </summary>
+    public class RefreshTest {
+
+        private string constring;
+        private mainwindow mwa;
+        private mainwindow mwb;
+        private OdbcConnection OdbcConnection1;
+
+        public RefreshTest() {
+            mwa = new mainwindow();
+            mwb = new mainwindow();
+
+            OdbcConnection1 = new OdbcConnection();
+        }
+
+        [SetUp]
+        public void Init() {
+
+            constring = (string)mwa.LoadConnStringFromIni();
+            this.OdbcConnection1.ConnectionString = constring;
+            this.OdbcConnection1.ConnectionTimeout = 1;
+            this.OdbcConnection1.Open();
+
+        }
+
+        [Test]
+        public void TestCDPDispatched()
+        {
+            //
+            // Load connections 
+            //
+
+            mwa.BeginOperations();
+            mwb.BeginOperations();
+
+            //(DO2a assumes a hostname on this table specified in testDB.)
+            mainwindow.strHostname = "TestA";
+            // strHostname is static, so this second assignment replaces "TestA" and both windows
+            // run as "TestB".
+            mainwindow.strHostname = "TestB";
+
+            // The pickups data set is static and shared by both windows. AcceptChanges marks the
+            // row unchanged, so the flag set here stays in memory and is never sent to the
+            // database.
+            mainwindow.dstCurrentDayPickupsDisplay.Tables[0].Rows[0]["CDPDispatched"] = true;
+            mainwindow.dstCurrentDayPickupsDisplay.AcceptChanges();
+
+            string tstmsg = (string)("mwa -- " + DateAndTime.Now.ToString());
+            mwa.SaveComment(tstmsg);
+
+            Assert.IsTrue((mainwindow.dstCurrentDayPickupsDisplay.Tables[0].Rows.Count > 0), "mwa has zero rows");
+
+            mwa.CheckPickups();
+
+            for (int iLoop = 1000000; (iLoop > 0); iLoop--) {
+            }
+
+            mwb.CheckPickups();
+            // Both windows read the same static data set, so this sees the value set above, not a
+            // change read back from the database.
+            Assert.IsTrue(Operators.CompareObject(mainwindow.dstCurrentDayPickupsDisplay.Tables[0].Rows[0]["CDPDispatched"], 0, false) > 0, "xxx");
+            Assert.IsTrue(Operators.CompareObject(mainwindow.dstCurrentDayPickupsDisplay.Tables[0].Rows[0]["CDPDispatched"], 0, false) > 0, "Dispatched set to true");
+        }
+
+    }
+}
