@@ -481,6 +481,147 @@ namespace ObsaRex {
 			}
 		}
 
+		[System.Diagnostics.DebuggerStepThrough()]
+		private void InitializeComponent() {
+			this.MainMenu1 = new System.Windows.Forms.MainMenu();
+			this.MenuItem4 = new System.Windows.Forms.MenuItem();
+			this.mnuExit = new System.Windows.Forms.MenuItem();
+			this.MenuItem5 = new System.Windows.Forms.MenuItem();
+			this.mnuStartOfDay = new System.Windows.Forms.MenuItem();
+			this.mnuEndOfDay = new System.Windows.Forms.MenuItem();
+			this.mnuAddRoute = new System.Windows.Forms.MenuItem();
+			this.mnuDefaultRoutes = new System.Windows.Forms.MenuItem();
+			this.mnuEditRoutes = new System.Windows.Forms.MenuItem();
+			this._mnuAddDriver = new System.Windows.Forms.MenuItem();
+			this._mnuDeleteDrivers = new System.Windows.Forms.MenuItem();
+			this.mnuAddOneTimePickup = new System.Windows.Forms.MenuItem();
+			this.mnuAddNewCustomer = new System.Windows.Forms.MenuItem();
+			this._lstCustomers = new System.Windows.Forms.ListBox();
+			this._pnlAddPickup = new System.Windows.Forms.Panel();
+			this.lblCustomerID = new System.Windows.Forms.Label();
+			this.txtCustomerID = new System.Windows.Forms.TextBox();
+			this.lblCustomerName = new System.Windows.Forms.Label();
+			this._lblCustomerCity = new System.Windows.Forms.Label();
+			this.lblComment = new System.Windows.Forms.Label();
+			this.txtComment = new System.Windows.Forms.TextBox();
+			this._pnlCustomerDetails = new System.Windows.Forms.Panel();
+			this._lblCustID = new System.Windows.Forms.Label();
+			this._txtCustID = new System.Windows.Forms.TextBox();
+			this._lblCustName = new System.Windows.Forms.Label();
+			this._txtCustName = new System.Windows.Forms.TextBox();
+			this._lblAddress = new System.Windows.Forms.Label();
+			this._txtAddress1 = new System.Windows.Forms.TextBox();
+			this._txtAddress2 = new System.Windows.Forms.TextBox();
+			this._lblCity = new System.Windows.Forms.Label();
+			this._txtCity = new System.Windows.Forms.TextBox();
+			this._lblState = new System.Windows.Forms.Label();
+			this._txtState = new System.Windows.Forms.TextBox();
+			this._lblZip = new System.Windows.Forms.Label();
+			this._txtZip = new System.Windows.Forms.TextBox();
+			this._lblPhone = new System.Windows.Forms.Label();
+			this._txtPhone = new System.Windows.Forms.TextBox();
+			this._lblContact = new System.Windows.Forms.Label();
+			this._txtContact = new System.Windows.Forms.TextBox();
+			this._lblClosingTime = new System.Windows.Forms.Label();
+			this._txtClosingTime = new System.Windows.Forms.TextBox();
+			this._lblDefaultRoute = new System.Windows.Forms.Label();
+			this._txtDefaultRouteID = new System.Windows.Forms.TextBox();
+			this._lblDefaultDriver = new System.Windows.Forms.Label();
+			this._txtDefaultDriverID = new System.Windows.Forms.TextBox();
+			this._btnSaveCustomerInfo = new System.Windows.Forms.Button();
+			this._btnCancel = new System.Windows.Forms.Button();
+			this._sbarMain = new System.Windows.Forms.StatusBar();
+			this._pnlAddPickup.SuspendLayout();
+			this._pnlCustomerDetails.SuspendLayout();
+			this.SuspendLayout();
+			//
+			//MainMenu1
+			//
+			this.MainMenu1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {this.MenuItem4, this.MenuItem5});
+			this.MenuItem4.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {this.mnuExit});
+			this.MenuItem4.Text = "&File";
+			this.mnuExit.Text = "E&xit";
+			this.MenuItem5.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {this.mnuStartOfDay, this.mnuEndOfDay, this.mnuAddRoute, this.mnuDefaultRoutes, this.mnuEditRoutes, this._mnuAddDriver, this._mnuDeleteDrivers, this.mnuAddOneTimePickup, this.mnuAddNewCustomer});
+			this.MenuItem5.Text = "&Dispatch";
+			this.mnuStartOfDay.Text = "&Start of Day";
+			this.mnuEndOfDay.Text = "&End of Day";
+			this.mnuAddRoute.Text = "Add &Route";
+			this.mnuDefaultRoutes.Text = "&Default Routes";
+			this.mnuEditRoutes.Text = "Edit R&outes";
+			this._mnuAddDriver.Text = "Add Dri&ver";
+			this._mnuAddDriver.Click += new System.EventHandler(this.mnuAddDriver_Click);
+			this._mnuDeleteDrivers.Text = "De&lete Drivers";
+			this._mnuDeleteDrivers.Click += new System.EventHandler(this.mnuDeleteDrivers_Click);
+			this.mnuAddOneTimePickup.Text = "Add One-Time &Pickup";
+			this.mnuAddNewCustomer.Text = "Add New &Customer";
+			//
+			//lstCustomers
+			//
+			this._lstCustomers.Location = new System.Drawing.Point(8, 8);
+			this._lstCustomers.Name = "lstCustomers";
+			this._lstCustomers.Size = new System.Drawing.Size(250, 420);
+			//
+			//pnlAddPickup
+			//
+			AddField(this._pnlAddPickup, this.lblCustomerID, "Customer ID", this.txtCustomerID, "txtCustomerID", 8);
+			this.lblCustomerName.SetBounds(112, 34, 220, 20);
+			this._lblCustomerCity.SetBounds(340, 34, 130, 20);
+			this._pnlAddPickup.Controls.Add(this.lblCustomerName);
+			this._pnlAddPickup.Controls.Add(this._lblCustomerCity);
+			AddField(this._pnlAddPickup, this.lblComment, "Comment", this.txtComment, "txtComment", 60);
+			this._pnlAddPickup.Location = new System.Drawing.Point(270, 8);
+			this._pnlAddPickup.Name = "pnlAddPickup";
+			this._pnlAddPickup.Size = new System.Drawing.Size(480, 90);
+			this._pnlAddPickup.Visible = false;
+			//
+			//pnlCustomerDetails
+			//
+			AddField(this._pnlCustomerDetails, this._lblCustID, "Customer ID", this._txtCustID, "txtCustID", 8);
+			AddField(this._pnlCustomerDetails, this._lblCustName, "Name", this._txtCustName, "txtCustName", 34);
+			AddField(this._pnlCustomerDetails, this._lblAddress, "Address", this._txtAddress1, "txtAddress1", 60);
+			AddField(this._pnlCustomerDetails, null, "", this._txtAddress2, "txtAddress2", 86);
+			AddField(this._pnlCustomerDetails, this._lblCity, "City", this._txtCity, "txtCity", 112);
+			AddField(this._pnlCustomerDetails, this._lblState, "State", this._txtState, "txtState", 138);
+			AddField(this._pnlCustomerDetails, this._lblZip, "Zip", this._txtZip, "txtZip", 164);
+			AddField(this._pnlCustomerDetails, this._lblPhone, "Phone", this._txtPhone, "txtPhone", 190);
+			AddField(this._pnlCustomerDetails, this._lblContact, "Contact", this._txtContact, "txtContact", 216);
+			AddField(this._pnlCustomerDetails, this._lblClosingTime, "Closing time", this._txtClosingTime, "txtClosingTime", 242);
+			AddField(this._pnlCustomerDetails, this._lblDefaultRoute, "Default route", this._txtDefaultRouteID, "txtDefaultRouteID", 268);
+			AddField(this._pnlCustomerDetails, this._lblDefaultDriver, "Default driver", this._txtDefaultDriverID, "txtDefaultDriverID", 294);
+			this._btnSaveCustomerInfo.Location = new System.Drawing.Point(112, 324);
+			this._btnSaveCustomerInfo.Name = "btnSaveCustomerInfo";
+			this._btnSaveCustomerInfo.Text = "Save";
+			this._btnSaveCustomerInfo.Click += new System.EventHandler(this.btnSaveCustomerInfo_Click);
+			this._btnCancel.Location = new System.Drawing.Point(200, 324);
+			this._btnCancel.Name = "btnCancel";
+			this._btnCancel.Text = "Cancel";
+			this._btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+			this._pnlCustomerDetails.Controls.Add(this._btnSaveCustomerInfo);
+			this._pnlCustomerDetails.Controls.Add(this._btnCancel);
+			this._pnlCustomerDetails.Location = new System.Drawing.Point(270, 104);
+			this._pnlCustomerDetails.Name = "pnlCustomerDetails";
+			this._pnlCustomerDetails.Size = new System.Drawing.Size(480, 356);
+			this._pnlCustomerDetails.Visible = false;
+			//
+			//sbarMain
+			//
+			this._sbarMain.Name = "sbarMain";
+			//
+			//mainwindow
+			//
+			this.ClientSize = new System.Drawing.Size(760, 490);
+			this.Controls.Add(this._lstCustomers);
+			this.Controls.Add(this._pnlAddPickup);
+			this.Controls.Add(this._pnlCustomerDetails);
+			this.Controls.Add(this._sbarMain);
+			this.Menu = this.MainMenu1;
+			this.Name = "mainwindow";
+			this.Text = "ObsaRex";
+			this._pnlAddPickup.ResumeLayout(false);
+			this._pnlCustomerDetails.ResumeLayout(false);
+			this.ResumeLayout(false);
+		}
+
 		#endregion
 	}
 	

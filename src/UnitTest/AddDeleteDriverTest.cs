@@ -186,7 +186,7 @@ namespace ObsaRex.UnitTest {
 
             // ODBC uses positional "?" markers, so the parameter name given below is not used for
             // matching.
-            string strSQL = "Delete DRIVER where DriverID = ?";
+            string strSQL = "Delete from DRIVER where DriverID = ?";
             // Unlike the other helpers this reads the ini file, which has to agree with
             // mainwindow.strLocalConnection.
             oCN.ConnectionString = (string)this.mw.LoadConnStringFromIni();
