@@ -37,7 +37,6 @@ namespace ObsaRex {
 
 		private void btnSave_Click(object sender, EventArgs e) {
 			try {
-				this.Validate();
 				for (int intGrid = 0; intGrid < dstGrids.Length; intGrid++) {
 					this.BindingContext[dstGrids[intGrid].Tables[0]].EndCurrentEdit();
 					dadGrids[intGrid].Update(dstGrids[intGrid].Tables[0]);
