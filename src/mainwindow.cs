@@ -94,6 +94,7 @@ namespace ObsaRex {
 			GetCurrentDayPickups();
 		}
 
+		// Reads today's pickups again, then sets the day's state and shows it with the counts in the status bar.
 		public void GetCurrentDayPickups() {
 			dstCurrentDayPickupsDisplay.Clear();
 			intPickupCount = dadCurrentDayPickupsDisplay.Fill(dstCurrentDayPickupsDisplay, "CURRENTDAYPICKUPS");
