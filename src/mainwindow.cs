@@ -59,17 +59,21 @@ namespace ObsaRex {
 			return "";
 		}
 
+		// The static adapters' commands use the static connection, whatever its string; they are made once.
+		static mainwindow() {
+			dadGetCustomerList.SelectCommand = NewCommand("select * from CUSTOMER order by CustomerName");
+			dadDefaultRoutes.SelectCommand = NewCommand("select RouteID, RouteName, DriverID from DEFAULTROUTES order by RouteID");
+			new OdbcCommandBuilder(dadDefaultRoutes);
+			dadCurrentDayRoutesDisplay.SelectCommand = NewCommand("select RouteID, RouteName, DriverID, RoutesDate from CURRENTDAYROUTES order by RouteID");
+			dadCurrentDayRoutesDisplay.UpdateCommand = NewUpdateCommand("update CURRENTDAYROUTES set DriverID = ? where RouteID = ?", "DriverID", "RouteID");
+			dadCurrentDayPickupsDisplay.SelectCommand = NewCommand("select p.CDPID, p.CustomerID, c.CustomerName, c.City, p.RouteID, p.CDPDispatched from CURRENTDAYPICKUPS p left join CUSTOMER c on c.CustomerID = p.CustomerID order by p.RouteID, p.CDPID");
+			dadCurrentDayPickupsDisplay.UpdateCommand = NewUpdateCommand("update CURRENTDAYPICKUPS set RouteID = ?, CDPDispatched = ? where CDPID = ?", "RouteID", "CDPDispatched", "CDPID");
+		}
+
 		public void BeginOperations() {
 			try {
 				strLocalConnection = LoadConnStringFromIni();
 				cnnLocalConnection.ConnectionString = strLocalConnection;
-				dadGetCustomerList.SelectCommand = NewCommand("select * from CUSTOMER order by CustomerName");
-				dadDefaultRoutes.SelectCommand = NewCommand("select RouteID, RouteName, DriverID from DEFAULTROUTES order by RouteID");
-				new OdbcCommandBuilder(dadDefaultRoutes);
-				dadCurrentDayRoutesDisplay.SelectCommand = NewCommand("select RouteID, RouteName, DriverID, RoutesDate from CURRENTDAYROUTES order by RouteID");
-				dadCurrentDayRoutesDisplay.UpdateCommand = NewUpdateCommand("update CURRENTDAYROUTES set DriverID = ? where RouteID = ?", "DriverID", "RouteID");
-				dadCurrentDayPickupsDisplay.SelectCommand = NewCommand("select p.CDPID, p.CustomerID, c.CustomerName, c.City, p.RouteID, p.CDPDispatched from CURRENTDAYPICKUPS p left join CUSTOMER c on c.CustomerID = p.CustomerID order by p.RouteID, p.CDPID");
-				dadCurrentDayPickupsDisplay.UpdateCommand = NewUpdateCommand("update CURRENTDAYPICKUPS set RouteID = ?, CDPDispatched = ? where CDPID = ?", "RouteID", "CDPDispatched", "CDPID");
 				GetCustomerList();
 				RefreshDay();
 				blnConnected = true;
