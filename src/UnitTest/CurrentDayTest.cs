@@ -27,6 +27,12 @@ namespace ObsaRex.UnitTest {
             this.OdbcConnection1.Open();
         }
 
+        [TearDown]
+        public void Cleanup()
+        {
+            this.OdbcConnection1.Close();
+        }
+
         [Test]
         public void TestCurrentDayLoaded()
         {

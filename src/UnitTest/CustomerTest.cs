@@ -25,6 +25,11 @@ namespace ObsaRex.UnitTest {
             this.OdbcConnection1.Open();
         }
 
+        [TearDown]
+        public void Cleanup() {
+            this.OdbcConnection1.Close();
+        }
+
         [Test]
         public void TestGetCustomerList() {
             mw.BeginOperations();

@@ -27,6 +27,12 @@ namespace ObsaRex.UnitTest {
 
         }
 
+        [TearDown]
+        public void Cleanup()
+        {
+            this.OdbcConnection1.Close();
+        }
+
         /// <summary>
         /// The customer data set is static, so another fixture that has already loaded it could
         /// make this pass.

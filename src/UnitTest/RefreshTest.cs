@@ -37,6 +37,11 @@ namespace ObsaRex.UnitTest {
 
         }
 
+        [TearDown]
+        public void Cleanup() {
+            this.OdbcConnection1.Close();
+        }
+
         [Test]
         public void TestCDPDispatched()
         {
@@ -53,11 +58,10 @@ namespace ObsaRex.UnitTest {
             // run as "TestB".
             mainwindow.strHostname = "TestB";
 
-            // The pickups data set is static and shared by both windows. AcceptChanges marks the
-            // row unchanged, so the flag set here stays in memory and is never sent to the
-            // database.
+            // The pickups data set is static and shared by both windows, so the flag set here is
+            // written to the database through the pickups adapter.
             mainwindow.dstCurrentDayPickupsDisplay.Tables[0].Rows[0]["CDPDispatched"] = true;
-            mainwindow.dstCurrentDayPickupsDisplay.AcceptChanges();
+            mainwindow.dadCurrentDayPickupsDisplay.Update(mainwindow.dstCurrentDayPickupsDisplay.Tables[0]);
 
             string tstmsg = (string)("mwa -- " + DateAndTime.Now.ToString());
             mwa.SaveComment(tstmsg);
@@ -70,8 +74,8 @@ namespace ObsaRex.UnitTest {
             }
 
             mwb.CheckPickups();
-            // Both windows read the same static data set, so this sees the value set above, not a
-            // change read back from the database.
+            // mwb reads the day again, so this sees the flag read back from the database.
+            mwb.RefreshDay();
             Assert.IsTrue(Operators.CompareObject(mainwindow.dstCurrentDayPickupsDisplay.Tables[0].Rows[0]["CDPDispatched"], 0, false) > 0, "xxx");
             Assert.IsTrue(Operators.CompareObject(mainwindow.dstCurrentDayPickupsDisplay.Tables[0].Rows[0]["CDPDispatched"], 0, false) > 0, "Dispatched set to true");
         }
