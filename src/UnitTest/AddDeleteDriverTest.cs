@@ -35,7 +35,7 @@ namespace ObsaRex.UnitTest {
 
         [SetUp]
         public void Init() {
-            this.constring = (string)mw.LoadConnStringFromIni();
+            this.constring = mw.LoadConnStringFromIni();
             OdbcConnection1.ConnectionString = constring;
             // A one second timeout makes an unreachable database fail the setup quickly instead of
             // hanging the run.
@@ -68,7 +68,7 @@ namespace ObsaRex.UnitTest {
 
             // The driver ID is fixed, so if an earlier run left a driver "AA" behind the insert
             // may fail and the count will not rise.
-            Assert.AreEqual((object)(initialCount + 1), (object)finalCount, "count did not increase by 1");
+            Assert.AreEqual(initialCount + 1, finalCount, "count did not increase by 1");
 
             // Cleanup runs only when the assertion passes; a failure leaves driver "AA" in the
             // table.
@@ -101,7 +101,7 @@ namespace ObsaRex.UnitTest {
             // passes or fails.
             DeleteDriver("BB");
 
-            Assert.AreEqual((object)(init - 1), (object)final, "count did not decrease by one");
+            Assert.AreEqual(init - 1, final, "count did not decrease by one");
       }
 
         /// <summary>
@@ -119,7 +119,7 @@ namespace ObsaRex.UnitTest {
 
             // This reads a static connection string on mainwindow, not the ini value in constring,
             // so the two must name the same database.
-            oCN.ConnectionString = (string)mainwindow.strLocalConnection;
+            oCN.ConnectionString = mainwindow.strLocalConnection;
             oDA.SelectCommand = oCMD;
             oDA.SelectCommand.Connection = oCN;
             oDA.SelectCommand.CommandText = strSQL;
@@ -156,11 +156,11 @@ namespace ObsaRex.UnitTest {
             // DriverSyncID is fixed, so two runs that both leave this row behind will insert
             // duplicate sync IDs.
             string strSQL = "insert into DRIVER (DriverID, LastName, DriverSyncID) ";
-            strSQL = (string)(strSQL + " Values( 'BB', ");
-            strSQL = (string)(strSQL + "'_LNAME', ");
-            strSQL = (string)(strSQL + "'SyncID001')");
+            strSQL = strSQL + " Values( 'BB', ";
+            strSQL = strSQL + "'_LNAME', ";
+            strSQL = strSQL + "'SyncID001')";
 
-            oCN.ConnectionString = (string)mainwindow.strLocalConnection;
+            oCN.ConnectionString = mainwindow.strLocalConnection;
             oDA.InsertCommand = oCMD;
             oDA.InsertCommand.Connection = oCN;
             oDA.InsertCommand.CommandText = strSQL;
@@ -189,9 +189,8 @@ namespace ObsaRex.UnitTest {
             string strSQL = "Delete from DRIVER where DriverID = ?";
             // Unlike the other helpers this reads the ini file, which has to agree with
             // mainwindow.strLocalConnection.
-            oCN.ConnectionString = (string)this.mw.LoadConnStringFromIni();
+            oCN.ConnectionString = this.mw.LoadConnStringFromIni();
             OdbcDataAdapter oDA = new OdbcDataAdapter();
-            DataSet oDS = new DataSet();
 
             oDA.DeleteCommand = oCMD;
             oDA.DeleteCommand.Connection = oCN;
@@ -213,7 +212,6 @@ namespace ObsaRex.UnitTest {
             oCMD = null;
             strSQL = null;
             oDA = null;
-            oDS = null;
         }
     }
 }

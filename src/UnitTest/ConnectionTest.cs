@@ -21,7 +21,7 @@ namespace ObsaRex.UnitTest {
 
         [SetUp]
         public void Init() {
-            this.constring = (string)mw.LoadConnStringFromIni();
+            this.constring = mw.LoadConnStringFromIni();
             OdbcConnection1.ConnectionString = constring;
             OdbcConnection1.ConnectionTimeout = 1;
         }
@@ -44,7 +44,7 @@ namespace ObsaRex.UnitTest {
             OdbcConnection1.ConnectionTimeout = 1;
             // Reloading these settings is safe only while the connection is closed, because an
             // open ODBC connection's string cannot be changed.
-            OdbcConnection1.ConnectionString = (string)mw.LoadConnStringFromIni();
+            OdbcConnection1.ConnectionString = mw.LoadConnStringFromIni();
 
             for (int iLoop = 1; (iLoop <= 100); iLoop++) {
 

@@ -19,7 +19,7 @@ namespace ObsaRex.UnitTest {
         [SetUp]
         public void Init()
         {
-            constring = (string)mw.LoadConnStringFromIni();
+            constring = mw.LoadConnStringFromIni();
             this.OdbcConnection1.ConnectionString = constring;
             this.OdbcConnection1.ConnectionTimeout = 1;
             // The connection is opened only to prove the database is reachable; the counts below

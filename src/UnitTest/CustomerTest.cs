@@ -17,7 +17,7 @@ namespace ObsaRex.UnitTest {
 
         [SetUp]
         public void Init() {
-            constring = (string)mw.LoadConnStringFromIni();
+            constring = mw.LoadConnStringFromIni();
             this.OdbcConnection1.ConnectionString = constring;
             this.OdbcConnection1.ConnectionTimeout = 1;
             // The connection is opened in setup so that a database that cannot be reached fails

@@ -20,7 +20,7 @@ namespace ObsaRex.UnitTest {
         public void Init()
         {
 
-            constring = (string)mw.LoadConnStringFromIni();
+            constring = mw.LoadConnStringFromIni();
             this.OdbcConnection1.ConnectionString = constring;
             this.OdbcConnection1.ConnectionTimeout = 1;
             this.OdbcConnection1.Open();

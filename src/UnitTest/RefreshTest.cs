@@ -30,7 +30,7 @@ namespace ObsaRex.UnitTest {
         [SetUp]
         public void Init() {
 
-            constring = (string)mwa.LoadConnStringFromIni();
+            constring = mwa.LoadConnStringFromIni();
             this.OdbcConnection1.ConnectionString = constring;
             this.OdbcConnection1.ConnectionTimeout = 1;
             this.OdbcConnection1.Open();
@@ -63,7 +63,7 @@ namespace ObsaRex.UnitTest {
             mainwindow.dstCurrentDayPickupsDisplay.Tables[0].Rows[0]["CDPDispatched"] = true;
             mainwindow.dadCurrentDayPickupsDisplay.Update(mainwindow.dstCurrentDayPickupsDisplay.Tables[0]);
 
-            string tstmsg = (string)("mwa -- " + DateAndTime.Now.ToString());
+            string tstmsg = "mwa -- " + DateAndTime.Now.ToString();
             mwa.SaveComment(tstmsg);
 
             Assert.IsTrue((mainwindow.dstCurrentDayPickupsDisplay.Tables[0].Rows.Count > 0), "mwa has zero rows");
