@@ -47,7 +47,7 @@ namespace ObsaRex {
 		private System.Windows.Forms.Button _btnCustomerDetails;
 		private System.Windows.Forms.TextBox _txtAddress2;
 		private System.Windows.Forms.Panel _pnlCustomerDetails;
-		private System.Windows.Forms.MenuItem _munDispatch;
+		private System.Windows.Forms.MenuItem _mnuDispatch;
 		private System.Windows.Forms.MenuItem _mnuSaveWindowPositions;
 		private System.Windows.Forms.MenuItem _mnuEmptyArchive;
 		private System.Windows.Forms.MenuItem _mnuCleanUpDatabase;
