@@ -1,5 +1,5 @@
 namespace ObsaRex {
-	// The typed data sets that the main window declares; no job reads their members.
+	// The typed data sets that the main window declares; nothing reads their members.
 	public class dsDailyRoutes : System.Data.DataSet {
 	}
 

@@ -5,7 +5,7 @@ using NUnit.Framework;
 
 namespace ObsaRex.UnitTest {
     /// <summary>
-    /// The main window's jobs, through its menus and public methods, read back from the test database.
+    /// What the main window does, through its menus and public methods, read back from the test database.
     /// Each test leaves a started day behind, as the test data has one.
     /// </summary>
     [TestFixture]
